@@ -1,7 +1,7 @@
 using System;
 using System.IO;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
+using PdfSharpCore.Pdf;
+using PdfSharpCore.Drawing;
 
 namespace binvoice_test
 {
