@@ -16,8 +16,9 @@ public class ProgramTests
         process.StandardOutput.BaseStream.CopyTo(stdout);
         process.WaitForExit();
         Assert.Equal(0, process.ExitCode);
-        Assert.StartsWith("%PDF-", Encoding.Latin1.GetString(stdout.ToArray()));
-        using var pdf = PdfDocument.Open(stdout.ToArray());
+        var bytes = stdout.ToArray();
+        Assert.StartsWith("%PDF-", Encoding.Latin1.GetString(bytes));
+        using var pdf = PdfDocument.Open(bytes);
         Assert.Equal(1, pdf.NumberOfPages);
         Assert.Equal("File PDF thử nghiệm", pdf.Information.Title);
         Assert.Equal("Xin chào, đây là bInvoice", pdf.GetPage(1).Text);
