@@ -33,7 +33,7 @@ namespace binvoice_test
                 "Xin chào, đây là bInvoice",
                 font,
                 XBrushes.Black,
-                new XRect(0, 0, page.Width, page.Height),
+                new XRect(0, 0, width, height),
                 XStringFormats.Center
             );
 
